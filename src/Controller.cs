@@ -38,19 +38,13 @@ public class Controller : MonoBehaviour
         {
             return true;
         }
-        // While Q or E is held on the keyboard, every query except that key returns false,
-        // including touch flags. Held W, S, A and D are checked above, so they still return true.
-        if (UnityEngine.Input.GetKey(KeyCode.Q))
+        if (UnityEngine.Input.GetKey(KeyCode.Q) && (mycode == KeyCode.Q))
         {
-            if(mycode == KeyCode.Q)
             return true;
-            return false;
         }
-        if (UnityEngine.Input.GetKey(KeyCode.E))
+        if (UnityEngine.Input.GetKey(KeyCode.E) && (mycode == KeyCode.E))
         {
-            if(mycode == KeyCode.E) 
             return true;
-            return false;
         }
         if(mycode == KeyCode.W)
         {

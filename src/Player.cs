@@ -178,8 +178,8 @@ public class Player : MonoBehaviour {
 			// more experience (100 to 140).
 			hpmax = (int)(hpmax * 1.2);
 			hp = Mathf.Min (hpmax, hp + 0.2f * hpmax);
-			// This boost is lost because Multiplier recomputes hprecover the next frame.
-			hprecover *= 1.2f;
+			// Raises the base that Multiplier reads, so the recovery boost lasts.
+			originalhprecover *= 1.2f;
 			expmax = (int)(expmax * 1.4);
 			skillpoint++;
 			GameObject.Find ("TextLv").GetComponent<Text> ().text = "Lv."+lv;
