@@ -17,8 +17,8 @@ public static class GameScene
         Make("Controller", 0, 0, 0, 1, typeof(Controller));
         Make("Skills", 0, 0, 0, 1, typeof(Skills));
         Make("Main Camera", 0, 3, 19, 1, typeof(Camera), typeof(MainCamera));
-        Make("FloatCamera", 0, 60, 25, 1, typeof(Camera)).GetComponent<Camera>().rect = new Rect(0, 0, 0, 0);
-        Make("FloatCameraExtended", 0, 60, 25, 1, typeof(Camera), typeof(FloatCameraExtended)).GetComponent<Camera>().rect = new Rect(0, 0, 0, 0);
+        Make("FloatCamera", 0, 60, 0, 1, typeof(Camera)).GetComponent<Camera>().rect = new Rect(0, 0, 0, 0);
+        Make("FloatCameraExtended", 0, 60, 0, 1, typeof(Camera), typeof(FloatCameraExtended)).GetComponent<Camera>().rect = new Rect(0, 0, 0, 0);
         Make("Playerforelight", 0, 1, 26, 1, typeof(Light), typeof(Playerforelight));
 
         // Enemies start far enough from the player that none reaches it in the first seconds.

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using Xunit;
 
 /// <summary>
 /// Plays the program's own scene through the program's own commands. The game keeps its state in
@@ -10,7 +11,8 @@ using UnityEngine.UI;
 /// </summary>
 static class Play
 {
-    public static void Load()
+    // Loads the scene and runs its first frame.
+    public static void Start()
     {
         Player.lv = 1;
         Player.exp = 0;
@@ -28,6 +30,7 @@ static class Play
         Screen.width = 1920;
         Screen.height = 1080;
         GameScene.Load();
+        Program.Run("frames 1");
     }
 
     public static void Run(params string[] lines)
@@ -49,9 +52,14 @@ static class Play
         return ((Enermy)enermy.GetValue(script)).hp;
     }
 
-    // Puts an enemy ahead of the player, which faces +z.
+    // Puts an enemy ahead of the player, and to its right by sideways.
     public static void Ahead(string name, float distance, float sideways = 0)
     {
-        At(name).position = Player.myposition + new Vector3(sideways, 0, distance);
+        At(name).position = Player.myposition + Player.mytransform.forward * distance + Player.mytransform.right * sideways;
+    }
+
+    public static void Near(Vector3 expected, Vector3 actual)
+    {
+        Assert.True(Vector3.Magnitude(expected - actual) < 0.01f, $"expected {expected}, got {actual}");
     }
 }
