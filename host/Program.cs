@@ -20,7 +20,7 @@ public static class Program
         while ((line = Console.ReadLine()) != null) {
             try {
                 Console.WriteLine(Run(line));
-            } catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is NullReferenceException) {
+            } catch (Exception e) {
                 Console.WriteLine("Cannot do '" + line + "': " + e.Message);
             }
             if (Application.quitRequested) {

@@ -37,10 +37,14 @@ public class JobTests
         Assert.Equal(0, Player.myrotation.eulerAngles.y, 0.01f);
         Play.Run("send Controller UpBegin", "send Controller RightBegin", "frames 61", "send Controller UpEnd", "send Controller RightEnd", "frames 1");
         Play.Near(new Vector3(0, 1, 50.42f), PlayerAt);
-        // The left finger is a stick straight down from (250, 250); the right one turns 0.8 degrees a pixel.
-        Play.Run("touch 250 100 0 0", "touch 1500 500 10 0", "frames 10", "untouch");
+        // A finger on the left half is a stick around (250, 250); on the right half it turns 0.8 degrees a pixel.
+        Play.Run("touch 250 100 0 0", "frames 61", "untouch", "frames 1");
+        Play.Near(new Vector3(0, 1, 25), PlayerAt);
+        Play.Run("touch 1500 500 10 0", "frames 10", "untouch");
         Assert.Equal(80, Player.myrotation.eulerAngles.y, 0.01f);
-        Assert.True(PlayerAt.z < 50.42f);
+        Play.Run("touch 1500 500 -10 0", "touch 250 400 0 0", "frames 10", "untouch");
+        Assert.Equal(0, Player.myrotation.eulerAngles.y, 0.01f);
+        Assert.True(PlayerAt.x > 1);
     }
 
     [Fact]
@@ -232,17 +236,25 @@ public class JobTests
     {
         Play.Start();
         Player.gold = 40 + 40 + 15 + 20;
-        Play.Run("send ButtonShopDamage MouseClick", "frames 1");
+        Buy("ButtonShopDamage");
         Assert.Equal(1.1f, Player.damagemultiplier, 0.0001f);
         Assert.Null(GameObject.Find("BallDamage(Clone)"));
-        Play.Run("send ButtonShopSpeed MouseClick", "frames 1");
+        Buy("ButtonShopSpeed");
         Assert.Equal(1.2f, Player.speedmultiplier, 0.0001f);
-        Play.Run("send ButtonShopHPRecover MouseClick", "frames 1");
+        Buy("ButtonShopHPRecover");
         Assert.Equal(1.2f, Player.hprecovermultiplier, 0.0001f);
         Player.hp = 100;
-        Play.Run("send ButtonShopHealth MouseClick", "frames 1");
+        Buy("ButtonShopHealth");
         Assert.Equal(100 + 300 + 100 + 0.06f * 1.2f, Player.hp, 0.001f);
         Assert.Equal(0, Player.gold);
+    }
+
+    // Each purchase closes the menu; the pickup it spawns by the player is touched in the next frame.
+    static void Buy(string item)
+    {
+        Play.Run("send ButtonShop MouseClick", $"send {item} MouseClick");
+        Assert.Equal(Vector3.zero, Play.At(item).localScale);
+        Play.Run("frames 1");
     }
 
     [Fact]
@@ -275,7 +287,9 @@ public class JobTests
         Play.Run("send ButtonDifficulty OnClick");
         Assert.All(options, option => Assert.Equal(Vector3.zero, Play.At(option).localScale));
         foreach ((string option, string text) in new[] { ("ButtonDifficultyNormal", "普通"), ("ButtonDifficultyEasy", "简单"), ("ButtonDifficultyHard", "困难") }) {
-            Play.Run("send ButtonDifficulty OnClick", $"send {option} OnClick");
+            Play.Run("send ButtonDifficulty OnClick");
+            Assert.All(options, shown => Assert.Equal(new Vector3(1, 1, 1), Play.At(shown).localScale));
+            Play.Run($"send {option} OnClick");
             Assert.Equal("选择难度：" + text, Play.Text("ButtonDifficultyText"));
             Assert.All(options, hidden => Assert.Equal(Vector3.zero, Play.At(hidden).localScale));
         }

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        public const float deltaTime = 1f / 60;
+        const float deltaTime = 1f / 60;
         public static int frameCount;
         // The scene's objects in the order they were made, and the frame at whose end each destroyed one leaves.
         public static readonly List<GameObject> objects = new List<GameObject>();
@@ -52,9 +52,8 @@ namespace UnityEngine
         // bodies and colliders whose boxes overlap or meet are told of the contact.
         static void Physics()
         {
-            foreach (GameObject body in objects.Where(o => o.GetComponent<Rigidbody>() != null)) {
-                Rigidbody rigidbody = body.GetComponent<Rigidbody>();
-                Transform transform = body.transform;
+            foreach (Rigidbody rigidbody in objects.Select(o => o.GetComponent<Rigidbody>()).Where(r => r != null)) {
+                Transform transform = rigidbody.transform;
                 if (rigidbody.useGravity) {
                     rigidbody.velocity.y -= 9.81f * deltaTime;
                 }
