@@ -5,11 +5,11 @@ public class BallHPRecover : MonoBehaviour {
 		// Recovery is originalhprecover times this multiplier, so one ball turns 0.06 per frame
 		// into 0.072.
 		Player.hprecovermultiplier += 0.2f;
-		GameObject.Destroy (GameObject.Find (name));
+		GameObject.Destroy (gameObject);
 	}
 
 	void OnCollisionStay(Collision collision){
 		Player.hprecovermultiplier += 0.2f;
-		GameObject.Destroy (GameObject.Find (name));
+		GameObject.Destroy (gameObject);
 	}
 }

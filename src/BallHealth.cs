@@ -5,11 +5,11 @@ public class BallHealth : Balls {
 		// Heals 300 plus 10% of max hp, e.g. 400 at 1000 max; hp is not capped here, only by later
 		// recovery.
 		Player.hp += 300 + Player.hpmax * 0.1f;
-		GameObject.Destroy (GameObject.Find (name));
+		GameObject.Destroy (gameObject);
 	}
 
 	void OnCollisionStay(Collision collision){
 		Player.hp += 300 + Player.hpmax * 0.1f;
-		GameObject.Destroy (GameObject.Find (name));
+		GameObject.Destroy (gameObject);
 	}
 }

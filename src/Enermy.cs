@@ -12,6 +12,8 @@ public sealed class Enermy{//敌人的移动,检测死亡以及死亡奖励
 	public float speedvarity; //移动随机性
 	public int exp; // 怪物死亡掉落的经验
 	public int gold; // 怪物死亡掉落的金币数
+	// One generator for every enemy, so enemies moving in the same frame draw different nudges.
+	static System.Random mygenerator = new System.Random();
 
 	public void StartCheck(GameObject myenermy){ //检查Enermy物体脚本的初始参数是否有误
 		if (myenermy == null) {
@@ -33,9 +35,6 @@ public sealed class Enermy{//敌人的移动,检测死亡以及死亡奖励
 
 	public void RandomMove(GameObject myenermy){ //让Enermy物体沿着随机的道路行走
 		Vector3 mymove;
-		// A new generator per call is seeded from the clock, so calls made close together can draw
-		// the same numbers.
-		var mygenerator = new System.Random();
 		Vector3 myvelocity = myenermy.GetComponent<Rigidbody> ().velocity;
 		// The current velocity is nudged by up to half of speedvarity on x and z, so a larger
 		// speedvarity gives sharper turns.

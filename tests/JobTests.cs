@@ -247,6 +247,18 @@ public class JobTests
         Buy("ButtonShopHealth");
         Assert.Equal(100 + 300 + 100 + 0.06f * 1.2f, Player.hp, 0.001f);
         Assert.Equal(0, Player.gold);
+        // Two balls of a kind bought at once share a name; each touch takes its own ball, once.
+        Player.gold = 2 * (40 + 40 + 15 + 20);
+        Player.hp = 100;
+        foreach (string item in new[] { "ButtonShopDamage", "ButtonShopSpeed", "ButtonShopHPRecover", "ButtonShopHealth" }) {
+            Play.Run("send ButtonShop MouseClick", $"send {item} MouseClick", "send ButtonShop MouseClick", $"send {item} MouseClick");
+        }
+        Play.Run("frames 2");
+        Assert.Equal(1.3f, Player.damagemultiplier, 0.0001f);
+        Assert.Equal(1.6f, Player.speedmultiplier, 0.0001f);
+        Assert.Equal(1.6f, Player.hprecovermultiplier, 0.0001f);
+        Assert.Equal(100 + 2 * 400, Player.hp, 1f);
+        Assert.Null(GameObject.Find("BallHealth(Clone)"));
     }
 
     // Each purchase closes the menu; the pickup it spawns by the player is touched in the next frame.
