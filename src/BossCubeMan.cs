@@ -34,7 +34,7 @@ public class BossCubeMan : MonoBehaviour {
 		// Spawns one copy every 30 frames while the player is within 120 units; the frame count in
 		// the name keeps copies from sharing a name.
 		if (Vector3.Magnitude (Player.myposition - transform.position) < 120 && timer % 30 == 0) {
-			GameObject rootprefab = (GameObject)GameObject.Instantiate (GameObject.Find ("FastCubeOfBoss"), new Vector3 (0, 4, 0) + transform.position, transform.rotation);
+			GameObject rootprefab = GameObject.Instantiate (GameObject.Find ("FastCubeOfBoss"), new Vector3 (0, 4, 0) + transform.position, transform.rotation);
 			rootprefab.name = "FastCubeOfBossAtTime" + timer;
 		}
 	}
