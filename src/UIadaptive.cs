@@ -27,29 +27,29 @@ public class UIadaptive
     /// </summary>
     public Vector2 PositionAdaptive(float x, float y, Dependence dependence) 
     {
-        float widthratio = Screen.width;
-        float scaleratio = Screen.height;
+        float screenwidth = Screen.width;
+        float screenheight = Screen.height;
 
         if (dependence == Dependence.rightdown)
         {
-            return new Vector2(widthratio + x * (scaleratio / 1080), y * (scaleratio / 1080));
+            return new Vector2(screenwidth + x * (screenheight / 1080), y * (screenheight / 1080));
         }
         else if (dependence == Dependence.leftdown)
         {
-            return new Vector2(x * (scaleratio / 1080), y * (scaleratio / 1080));
+            return new Vector2(x * (screenheight / 1080), y * (screenheight / 1080));
         }
         else if (dependence == Dependence.middledown)
         {
-            return new Vector2(widthratio/2 + x * (scaleratio / 1080), y * (scaleratio / 1080));
+            return new Vector2(screenwidth/2 + x * (screenheight / 1080), y * (screenheight / 1080));
         }
         else if (dependence == Dependence.leftup)
         {
             // Top anchors expect negative y, which moves down from the top edge.
-            return new Vector2(x * (scaleratio / 1080), scaleratio + y * (scaleratio / 1080));
+            return new Vector2(x * (screenheight / 1080), screenheight + y * (screenheight / 1080));
         }
         else if (dependence == Dependence.rightup)
         {
-            return new Vector2(widthratio + x * (scaleratio / 1080), scaleratio + y * (scaleratio / 1080));
+            return new Vector2(screenwidth + x * (screenheight / 1080), screenheight + y * (screenheight / 1080));
         }
         Debug.LogError("PositionAdaptiveError.");
         return new Vector2(0, 0);
