@@ -20,7 +20,7 @@ public class ButtonRestart : MonoBehaviour
     /// </summary>
     public void OnClick()
     {
-        FindObjectOfType<Player>().transform.position = new Vector3(0, 1, 25);
+        FindObjectOfType<Player>().transform.position = Player.originalposition;
         // Hides the difficulty button once play starts.
         GameObject.Find("ButtonDifficulty").transform.localScale = Vector3.zero;
         if(ButtonDifficulty.difficulty == 1)
