@@ -26,7 +26,7 @@ public class GiantCubeMan : MonoBehaviour {
 	}
 
 	void Attack () {
-		// Contact damage of 2 hp per frame within 30 units is not used; the radius here is 40.
+		// Contact damage is 2 hp per frame within 40 units, a wider reach than the smaller cubes.
 		Player.hp -= Skill.SphereAOE (transform.position, 40, 2, Player.myposition);
 	}
 }
