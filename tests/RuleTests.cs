@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: Controller's input, the skills' damage areas, the restart's difficulties.
+/// The rules that play rests on: Controller's input, the skills' damage areas, the restart's difficulties.
 /// </summary>
 public class RuleTests
 {

@@ -4,10 +4,10 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/JOBS.md, played through the program's scene and commands. Where play
+/// One test for each thing the game does, played through the program's scene and commands. Where play
 /// would take long to reach a state (gold, a level), the test sets the game's own static field.
 /// </summary>
-public class JobTests
+public class GameplayTests
 {
     static Vector3 PlayerAt => Play.At("Player").position;
 
